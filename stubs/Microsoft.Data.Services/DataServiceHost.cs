@@ -1,6 +1,8 @@
 // Stands in for WCF Data Services 5.x: serves a DataService<T> over System.Net.HttpListener, reads only, in JSON.
 using System.Collections;
 using System.Collections.Generic;
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Infrastructure;
 using System.Data.Services.Common;
 using System.Globalization;
 using System.Linq;
@@ -111,7 +113,9 @@ namespace System.Data.Services
             if (!key.Success)
                 return Json(Entries(query));
             var entry = Expression.Parameter(query.ElementType);
-            var keyNames = query.ElementType.GetCustomAttribute<DataServiceKeyAttribute>()?.KeyNames;
+            var keyNames = query.ElementType.GetCustomAttribute<DataServiceKeyAttribute>()?.KeyNames
+                ?? ((IObjectContextAdapter)source).ObjectContext.MetadataWorkspace.GetItems<EntityType>(DataSpace.CSpace)
+                    .First(type => type.Name == query.ElementType.Name).KeyMembers.Select(member => member.Name).ToArray();
             var parts = KeyPart.Matches(key.Value);
             Expression match = null;
             for (var i = 0; i < parts.Count; i++)
