@@ -34,11 +34,8 @@ namespace Tests
             Assert.Equal(new[] { "Auto1", "Auto2", "Auto3" }, Titles(service.Send("TytulPoLiterze?litera='A'")));
 
         [Fact]
-        public void TytulPoLiterzeWithoutLiteraIs500AndTheHostGoesOn()
-        {
-            Assert.Equal(500, service.Send("TytulPoLiterze").Status);
-            Assert.Equal(new[] { "Miasto1" }, Titles(service.Send("Posts")));
-        }
+        public void TytulPoLiterzeWithoutLiteraAnswersEveryTitle() =>
+            Assert.Equal(7, Titles(service.Send("TytulPoLiterze")).Count());
 
         [Fact]
         public void WriteToAWritableSetIsNotImplemented() => Assert.Equal(501, service.Send("Posts", "POST").Status);

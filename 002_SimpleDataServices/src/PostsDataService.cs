@@ -26,9 +26,8 @@ namespace SimpleDataServices
         [WebGet]
         public IQueryable<Post> TytulPoLiterze(string litera)
         {
-            // StartsWith is case-sensitive and culture-dependent; a null litera makes StartsWith
-            // throw.
-            return CurrentDataSource.Posts.Where(p => p.Title.StartsWith(litera));
+            // StartsWith is case-sensitive and culture-dependent; without litera every title matches.
+            return CurrentDataSource.Posts.Where(p => p.Title.StartsWith(litera ?? string.Empty));
         }
 
         #endregion
