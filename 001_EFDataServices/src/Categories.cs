@@ -8,7 +8,7 @@ namespace EFDataServices
     /// </summary>
     public class Categories
     {
-        private int CategroyID_Backing;
+        private int CategoryID_Backing;
         private string CategoryName_Backing;
         private string Description_Backing;
         private byte[] Picture_Backing;
@@ -20,7 +20,7 @@ namespace EFDataServices
             this.Products = new HashSet<Products>();
         }
     
-        public int CategoryID { get => CategroyID_Backing; set => CategroyID_Backing = value; }
+        public int CategoryID { get => CategoryID_Backing; set => CategoryID_Backing = value; }
         public string CategoryName { get => CategoryName_Backing; set => CategoryName_Backing = value; }
         public string Description { get => Description_Backing; set => Description_Backing = value; }
         public byte[] Picture { get => Picture_Backing; set => Picture_Backing = value; }
